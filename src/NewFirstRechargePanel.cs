@@ -349,7 +349,7 @@ public class NewFirstRechargePanel : ComponentBase
           // The mission value packs a time stamp in the high digits and the purchase count in the
           // last two. For example, 4567803 has a count of 3. A count of 100 or more would spill
           // into the stamp.
-          nRefreshState = Shark.TimeCheckHelp.CheckRefreshTime(nCurSate / 1000, Shark.ERefreshType.Daily);
+          nRefreshState = Shark.TimeCheckHelp.CheckRefreshTime(nCurSate / 100, Shark.ERefreshType.Daily);
           if (nCurSate / 100 == nRefreshState)
           {
             int nBuyCount = nCurSate % 100;
@@ -372,7 +372,7 @@ public class NewFirstRechargePanel : ComponentBase
           int nValue = vRMB.LimitValue;
           nCurSate
             = GameManager.gameManager.MissionManager.Missions.GetMissionDataById((Shark.EMissionDataId)vRMB.MDId);
-          nRefreshState = Shark.TimeCheckHelp.CheckRefreshTime(nCurSate / 1000, Shark.ERefreshType.Weekly);
+          nRefreshState = Shark.TimeCheckHelp.CheckRefreshTime(nCurSate / 100, Shark.ERefreshType.Weekly);
           if (nCurSate / 100 == nRefreshState)
           {
             int nBuyCount = nCurSate % 100;
@@ -395,7 +395,7 @@ public class NewFirstRechargePanel : ComponentBase
           int nValue = vRMB.LimitValue;
           nCurSate
             = GameManager.gameManager.MissionManager.Missions.GetMissionDataById((Shark.EMissionDataId)vRMB.MDId);
-          nRefreshState = Shark.TimeCheckHelp.CheckRefreshTime(nCurSate / 1000, Shark.ERefreshType.Month);
+          nRefreshState = Shark.TimeCheckHelp.CheckRefreshTime(nCurSate / 100, Shark.ERefreshType.Month);
           if (nCurSate / 100 == nRefreshState)
           {
             int nBuyCount = nCurSate % 100;

@@ -110,7 +110,7 @@ public class PlayerPreferenceData
 
     private static string keyGuaJiSetParam = "keyGuaJiSetParam";
     private static string keyShiLianBossCommit = "keyShiLianBossCommit";
-    private static string keyBuyLadderCountCommit = "keyShiLianBossCommit";
+    private static string keyBuyLadderCountCommit = "keyBuyLadderCountCommit";
 
     private static string keyStarSoulHideMaxLevel = "keyStarSoulHideMaxLevel";
     private static string keyActivityTuiSong = "keyActivityTuiSong";
@@ -178,7 +178,7 @@ public class PlayerPreferenceData
             PlayerPrefs.Save();
         }
     }
-    private static string keyTeZhiFenJieSift = "keyTeZhiSift";
+    private static string keyTeZhiFenJieSift = "keyTeZhiFenJieSift";
     public static int TeZhiSift
     {
         get

@@ -1,0 +1,6 @@
+/// <summary>
+/// A login screen field type; no member of it is used.
+/// </summary>
+public class ServerItemProperty
+{
+}

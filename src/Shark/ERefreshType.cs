@@ -1,0 +1,16 @@
+namespace Shark
+{
+	/// <summary>
+	/// How often a limited purchase's count starts again.
+	/// </summary>
+	public enum ERefreshType
+	{
+		Daily,
+		Weekly,
+		Month,
+		NoneExpends,
+		NoneUnLimit,
+		Custom,
+		Error,
+	}
+}
