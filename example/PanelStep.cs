@@ -167,11 +167,18 @@ public static class PanelStep
         return string.Join(", ", shown);
     }
 
-    /// <summary>What the model object shows: its model's name, or "-" when hidden or empty.</summary>
+    /// <summary>What the model object shows: its model's prefab name, or "-" when hidden or empty.</summary>
     public static string ModelShown(NewFirstRechargePanel panel)
     {
         var model = panel.GetAttrList().m_lstGameObj[Model];
-        return model.activeSelf && model.transform.childCount > 0 ? model.transform.GetChild(0).name : "-";
+        return model.activeSelf && model.transform.childCount > 0 ? model.transform.GetChild(0).name.Replace("(Clone)", "") : "-";
+    }
+
+    /// <summary>What the card object shows: its sprite, or "-" when hidden.</summary>
+    public static string CardShown(NewFirstRechargePanel panel)
+    {
+        var attr = panel.GetAttrList();
+        return attr.m_lstGameObj[Card].activeSelf ? attr.m_lstSprite[0].spriteName : "-";
     }
 
     public static void ClickTab(NewFirstRechargePanel panel, int day)
@@ -202,7 +209,7 @@ public static class PanelStep
             Buttons(panel), objs[Pay].transform.Find("Price").GetComponent<UILabel>().text, Or(RedPoints(panel)));
         Console.WriteLine("   items: {0}", string.Join(", ", Items(panel)));
         Console.WriteLine("   model: {0}; card: {1}; power: {2}; poster: {3}",
-            ModelShown(panel), objs[Card].activeSelf ? panel.GetAttrList().m_lstSprite[0].spriteName : "-",
+            ModelShown(panel), CardShown(panel),
             panel.transform.Find("Combat/Label").GetComponent<UILabel>().text, objs[3].GetComponent<UISprite>().spriteName);
         Console.WriteLine("   open pages: {0}; last sent: {1}",
             Or(string.Join(", ", pages)), sent.Count > 0 ? sent[sent.Count - 1] : "-");

@@ -18,6 +18,7 @@ public static class Program
 
         SettingsStep.Run();
         PoolStep.Run();
+        PanelStep.Run();
         LoginStep.Run();
     }
 }

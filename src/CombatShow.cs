@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Shows a power value on its label: the first UILabel on its object or under it.
+/// Shows a power value on its label: the first UILabel on its object or under it (the panel's
+/// prefab has it on a "Label" child).
 /// </summary>
 public class CombatShow : ComponentBase
 {

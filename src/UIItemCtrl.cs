@@ -5,20 +5,16 @@ using UnityEngine;
 /// </summary>
 public class UIItemCtrl : ComponentBase
 {
-    private Games.Item.CItem m_Item;
-    private int m_BitNum;
     // What the item's tips, opened by a click on the cell, show: their buttons, where to get it.
     private bool m_ShowTipsBtn = true;
     private bool m_ShowGetPath = true;
 
     /// <summary>
-    /// Shows the item; bitNum holds the cell's show flags (Utils.GetBitNumOfItemShowTypeList).
+    /// Shows the item. bitNum holds the cell's show flags (Utils.GetBitNumOfItemShowTypeList): the
+    /// extra marks a cell may draw, of which this one has none.
     /// </summary>
     public void ChangeItem(Games.Item.CItem item, int bitNum)
     {
-        m_Item = item;
-        m_BitNum = bitNum;
-
         var icon = transform.Find("Icon");
         var count = transform.Find("Count");
         Shark.Tab_CommonItem tabItem = null == item ? null : Shark.Tab_CommonItemProvider.Instance.GetDataById(item.ItemId);

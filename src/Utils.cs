@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using GM.ZhieLink;
 
 public static class Utils

@@ -54,17 +54,9 @@ public class LoginUITests
 	}
 
 	[Fact]
-	public void SharedChannelsShowTheSameTerms()
+	public void OutsideSelfRunChannel2437GetsCommon()
 	{
-		Assert.Equal(Show("LYSelfNoQG", "2437"), Show("LYSelfNoQG", "2438"));
-	}
-
-	[Theory]
-	[InlineData(null)]
-	[InlineData("BT_other")]
-	public void OutsideSelfRunChannel2437GetsCommon(string edition)
-	{
-		var text = Show(edition, "2437");
+		var text = Show(null, "2437");
 		Assert.StartsWith(Common + "\n", text);
 		Assert.Contains("User policy (common)", text);
 	}

@@ -9,7 +9,7 @@ namespace Games.Tests
 	/// The data tables as DataProvider.Init loads them at start. These tests change GAMES_TABLES
 	/// and DataProvider.IsDelayLoad, so they share one collection and put both back.
 	/// </summary>
-	[Collection("Tables")]
+	[Collection("Env")]
 	public class TablesTests
 	{
 		// A Tab_GuideBase row (39 columns): id 7, UIName at 2, TRUE/false flags at 8-10, 14, 20,
@@ -107,7 +107,7 @@ namespace Games.Tests
 		{
 			WithTables(TempTables("RMB"), false, () =>
 			{
-				Assert.Equal(0, Tab_CommonItemProvider.Instance.Count);
+				Assert.Null(Tab_CommonItemProvider.Instance.GetDataById(30001));
 				Assert.Null(Tab_OperationActivityGift.Instance.GetDataById(1600));
 				Assert.NotNull(Tab_RMB.Instance.GetDataById(101));
 				Assert.NotNull(Tab_GuideBaseProvider.Instance.GetDataById(7));

@@ -36,14 +36,6 @@ namespace Shark
 			}
 		}
 
-		public int Count
-		{
-			get
-			{
-				return m_DataDict.Count;
-			}
-		}
-
 		/// <summary>
 		/// The row with that id, or null when the table has none.
 		/// </summary>

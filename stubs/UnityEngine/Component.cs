@@ -27,12 +27,7 @@ namespace UnityEngine
         }
     }
 
-    public class Behaviour : Component
-    {
-        public bool enabled = true;
-    }
-
-    public class MonoBehaviour : Behaviour
+    public class MonoBehaviour : Component
     {
     }
 }

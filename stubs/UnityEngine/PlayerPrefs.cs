@@ -61,11 +61,6 @@ namespace UnityEngine
             return Data.Ints.ContainsKey(key) || Data.Floats.ContainsKey(key) || Data.Strings.ContainsKey(key);
         }
 
-        public static void DeleteAll()
-        {
-            s_Store = new Store();
-        }
-
         private static void Remove(string key)
         {
             Data.Ints.Remove(key);
