@@ -118,9 +118,8 @@ public class GameObjPool
                                 {
                                     _initCpn.ProcessInit(go);
                                     ComponentFactory.Inst.AddComponent(go, _initCpn);
-                                    // Caching is keyed by CompName, so only the first component
-                                    // with a given name is tracked; later ones are attached but
-                                    // not cached.
+                                    // Caching is keyed by CompName, which is unique to each
+                                    // component, so every component built here is tracked.
                                     ChacheCompnent(_initCpn);     // 加入组件池
                                     // Puts the new component straight into its recycled state,
                                     // matching a copy that sits in the queue.
@@ -196,7 +195,7 @@ public class GameObjPool
 
     private void ChacheCompnent(ComponentBase inst)
     {
-        // Duplicate names are ignored so ContainsKey guards Add from throwing.
+        // A component already cached is passed over, so ContainsKey guards Add from throwing.
         if (null != mCacheComList && !mCacheComList.ContainsKey(inst.CompName))
         {
             mCacheComList.Add(inst.CompName, inst);

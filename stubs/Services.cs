@@ -19,16 +19,13 @@ namespace Shark
     }
 }
 
-/// <summary>Stand-in for the analytics service: keeps the points that were dotted.</summary>
+/// <summary>Stand-in for the analytics service: reports nothing.</summary>
 public class DotUtil
 {
     public static readonly DotUtil Inst = new DotUtil();
 
-    public readonly List<int> Dots = new List<int>();
-
     public void Dot(int id)
     {
-        Dots.Add(id);
     }
 }
 
