@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using Shark;
 using Xunit;
@@ -100,6 +101,28 @@ namespace Games.Tests
 				Assert.Null(Tab_CommonItemProvider.Instance.GetDataById(1));
 				Assert.Equal("", StrDictionary.GetClientDictionaryString(1));
 			});
+		}
+
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void DecimalsReadTheSameUnderACommaLocale(bool delayed)
+		{
+			CultureInfo oldCulture = CultureInfo.CurrentCulture;
+			bool oldDelayed = DataProvider.IsDelayLoad;
+			try
+			{
+				CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+				DataProvider.IsDelayLoad = delayed;
+				Tab_GuildPermission row = new Tab_GuildPermission();
+				row.Load("1\tLeader\t" + string.Join("\t", new string[22]) + "\t0.5");
+				Assert.Equal(0.5f, row.DividendRate);
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = oldCulture;
+				DataProvider.IsDelayLoad = oldDelayed;
+			}
 		}
 
 		[Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 namespace Shark
 {
 	/// <summary>
@@ -71,9 +72,8 @@ namespace Shark
 			this.m_Id	= int.Parse( fields[ 0 ] );
 			this.m_NextID	= int.Parse( fields[ 1 ] );
 			this.m_UIName	= fields[ 2 ];
-			// float.Parse uses the current culture, so a comma-decimal locale reads "0.5"
-			// differently or rejects it.
-			this.m_BgAlpha	= float.Parse( fields[ 3 ] );
+			// Floats are read with the invariant culture, so "0.5" reads the same under any locale.
+			this.m_BgAlpha	= float.Parse( fields[ 3 ], CultureInfo.InvariantCulture );
 			// IsShowArrow is stored as an int, unlike the other show flags, which are parsed as
 			// true/false text.
 			this.m_IsShowArrow	= int.Parse( fields[ 4 ] );
@@ -113,8 +113,8 @@ namespace Shark
 			this.m_ShowMask	= fields[ 34 ].ToUpper().Equals( "TRUE" ) ? true : false;
 			this.m_MaskPlayTween	= fields[ 35 ].ToUpper().Equals( "TRUE" ) ? true : false;
 			this.m_MaskMaxScale	= int.Parse( fields[ 36 ] );
-			// MaskChangeTime is a float and goes through culture-sensitive parsing, like BgAlpha.
-			this.m_MaskChangeTime	= float.Parse( fields[ 37 ] );
+			// MaskChangeTime is a float and is read with the invariant culture, like BgAlpha.
+			this.m_MaskChangeTime	= float.Parse( fields[ 37 ], CultureInfo.InvariantCulture );
 			this.m_ShowClickMask	= fields[ 38 ].ToUpper().Equals( "TRUE" ) ? true : false;
 			this.mIsInit = true;
 		}
@@ -574,7 +574,7 @@ namespace Shark
 			string[]fields = this.dataRow.Split( new char[]{'\t'} );
 			this.m_NextID	= int.Parse( fields[ 1 ] );
 			this.m_UIName	= fields[ 2 ];
-			this.m_BgAlpha	= float.Parse( fields[ 3 ] );
+			this.m_BgAlpha	= float.Parse( fields[ 3 ], CultureInfo.InvariantCulture );
 			this.m_IsShowArrow	= int.Parse( fields[ 4 ] );
 			this.m_ArrowPosX	= int.Parse( fields[ 5 ] );
 			this.m_ArrowPosY	= int.Parse( fields[ 6 ] );
@@ -608,7 +608,7 @@ namespace Shark
 			this.m_ShowMask	= fields[ 34 ].ToUpper().Equals( "TRUE" ) ? true : false;
 			this.m_MaskPlayTween	= fields[ 35 ].ToUpper().Equals( "TRUE" ) ? true : false;
 			this.m_MaskMaxScale	= int.Parse( fields[ 36 ] );
-			this.m_MaskChangeTime	= float.Parse( fields[ 37 ] );
+			this.m_MaskChangeTime	= float.Parse( fields[ 37 ], CultureInfo.InvariantCulture );
 			this.m_ShowClickMask	= fields[ 38 ].ToUpper().Equals( "TRUE" ) ? true : false;
 			this.mIsInit = true;
 			// The raw row is dropped once parsed. After this, Init cannot be rerun to recover any

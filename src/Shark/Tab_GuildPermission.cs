@@ -1,6 +1,7 @@
 namespace Shark
 {
 	using System.Collections.Generic;
+	using System.Globalization;
 
 	/// <summary>
 	/// One guild permission row: an id, a name, 22 boolean permission flags and a dividend rate,
@@ -119,8 +120,8 @@ namespace Shark
 			m_PermissionList.Add(items[21].ToUpper().Equals("TRUE") ? true : false);
 			m_PermissionList.Add(items[22].ToUpper().Equals("TRUE") ? true : false);
 			m_PermissionList.Add(items[23].ToUpper().Equals("TRUE") ? true : false);
-			// float.Parse uses the current culture, so a decimal point is read by local rules.
-			m_DividendRate = float.Parse(items[24]);
+			// The rate is read with the invariant culture, so its decimal mark is a point under any locale.
+			m_DividendRate = float.Parse(items[24], CultureInfo.InvariantCulture);
 			mIsInit = true;
 		}
 
@@ -156,7 +157,7 @@ namespace Shark
 			m_PermissionList.Add(items[21].ToUpper().Equals("TRUE") ? true : false);
 			m_PermissionList.Add(items[22].ToUpper().Equals("TRUE") ? true : false);
 			m_PermissionList.Add(items[23].ToUpper().Equals("TRUE") ? true : false);
-			m_DividendRate = float.Parse(items[24]);
+			m_DividendRate = float.Parse(items[24], CultureInfo.InvariantCulture);
 			mIsInit = true;
 			// Clearing the row releases the text once the fields hold the values.
 			dataRow = string.Empty;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 namespace Shark
 {
 	/// <summary>
@@ -39,9 +40,8 @@ namespace Shark
 			this.m_Id	= int.Parse( fields[ 0 ] );
 			this.m_Name	= fields[ 1 ];
 			this.m_ResPath	= fields[ 2 ];
-			// Scale uses culture-dependent float.Parse, so the decimal separator must match the
-			// running locale.
-			this.m_Scale	= float.Parse( fields[ 3 ] );
+			// Scale is read with the invariant culture, so its decimal mark is a point under any locale.
+			this.m_Scale	= float.Parse( fields[ 3 ], CultureInfo.InvariantCulture );
 			this.m_ModelType	= int.Parse( fields[ 4 ] );
 			// Six entries are appended in column order, so DeyColorList[0] is column 5 and
 			// DeyColorList[5] is column 10.
@@ -131,7 +131,7 @@ namespace Shark
 			string[]fields = this.dataRow.Split( new char[]{'\t'} );
 			this.m_Name	= fields[ 1 ];
 			this.m_ResPath	= fields[ 2 ];
-			this.m_Scale	= float.Parse( fields[ 3 ] );
+			this.m_Scale	= float.Parse( fields[ 3 ], CultureInfo.InvariantCulture );
 			this.m_ModelType	= int.Parse( fields[ 4 ] );
 			this.m_DeyColorList.Add( int.Parse( fields[ 5 ] ) );
 			this.m_DeyColorList.Add( int.Parse( fields[ 6 ] ) );

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 
 namespace Shark { 
@@ -1209,22 +1210,21 @@ namespace Shark {
             this.m_GoldBonusID = int.Parse(strArray[41]);
             this.m_MidMissionStoryID = int.Parse(strArray[42]);
             this.m_ChapterNameStringID = int.Parse(strArray[43]);
-            // Floats are parsed with the current culture. Under a culture that uses a comma as the
-            // decimal mark, "1.5" does not parse as 1.5.
-            this.m_TargetNpcPosX = float.Parse(strArray[44]);
+            // Floats are parsed with the invariant culture, so "1.5" reads as 1.5 under any locale.
+            this.m_TargetNpcPosX = float.Parse(strArray[44], CultureInfo.InvariantCulture);
             // The columns go X, Z, Y, then facing, for the target, accept and complete NPCs alike.
             // Keep this order if columns are added.
-            this.m_TargetNpcPosZ = float.Parse(strArray[45]);
-            this.m_TargetNpcPosY = float.Parse(strArray[46]);
-            this.m_TargetFace = float.Parse(strArray[47]);
-            this.m_AccepteNpcPosX = float.Parse(strArray[48]);
-            this.m_AccepteNpcPosZ = float.Parse(strArray[49]);
-            this.m_AccepteNpcPosY = float.Parse(strArray[50]);
-            this.m_AccepteFace = float.Parse(strArray[51]);
-            this.m_CompleteNpcPosX = float.Parse(strArray[52]);
-            this.m_CompleteNpcPosZ = float.Parse(strArray[53]);
-            this.m_CompleteNpcPosY = float.Parse(strArray[54]);
-            this.m_CompleteFace = float.Parse(strArray[55]);
+            this.m_TargetNpcPosZ = float.Parse(strArray[45], CultureInfo.InvariantCulture);
+            this.m_TargetNpcPosY = float.Parse(strArray[46], CultureInfo.InvariantCulture);
+            this.m_TargetFace = float.Parse(strArray[47], CultureInfo.InvariantCulture);
+            this.m_AccepteNpcPosX = float.Parse(strArray[48], CultureInfo.InvariantCulture);
+            this.m_AccepteNpcPosZ = float.Parse(strArray[49], CultureInfo.InvariantCulture);
+            this.m_AccepteNpcPosY = float.Parse(strArray[50], CultureInfo.InvariantCulture);
+            this.m_AccepteFace = float.Parse(strArray[51], CultureInfo.InvariantCulture);
+            this.m_CompleteNpcPosX = float.Parse(strArray[52], CultureInfo.InvariantCulture);
+            this.m_CompleteNpcPosZ = float.Parse(strArray[53], CultureInfo.InvariantCulture);
+            this.m_CompleteNpcPosY = float.Parse(strArray[54], CultureInfo.InvariantCulture);
+            this.m_CompleteFace = float.Parse(strArray[55], CultureInfo.InvariantCulture);
             this.m_IsCanUseShoe = strArray[56].ToUpper().Equals("TRUE") ? true : false;
             this.m_IsNeedTransmit = strArray[57].ToUpper().Equals("TRUE") ? true : false;
             this.m_TargetDataID = int.Parse(strArray[58]);
@@ -1295,18 +1295,18 @@ namespace Shark {
             this.m_GoldBonusID = int.Parse(strArray[41]);
             this.m_MidMissionStoryID = int.Parse(strArray[42]);
             this.m_ChapterNameStringID = int.Parse(strArray[43]);
-            this.m_TargetNpcPosX = float.Parse(strArray[44]);
-            this.m_TargetNpcPosZ = float.Parse(strArray[45]);
-            this.m_TargetNpcPosY = float.Parse(strArray[46]);
-            this.m_TargetFace = float.Parse(strArray[47]);
-            this.m_AccepteNpcPosX = float.Parse(strArray[48]);
-            this.m_AccepteNpcPosZ = float.Parse(strArray[49]);
-            this.m_AccepteNpcPosY = float.Parse(strArray[50]);
-            this.m_AccepteFace = float.Parse(strArray[51]);
-            this.m_CompleteNpcPosX = float.Parse(strArray[52]);
-            this.m_CompleteNpcPosZ = float.Parse(strArray[53]);
-            this.m_CompleteNpcPosY = float.Parse(strArray[54]);
-            this.m_CompleteFace = float.Parse(strArray[55]);
+            this.m_TargetNpcPosX = float.Parse(strArray[44], CultureInfo.InvariantCulture);
+            this.m_TargetNpcPosZ = float.Parse(strArray[45], CultureInfo.InvariantCulture);
+            this.m_TargetNpcPosY = float.Parse(strArray[46], CultureInfo.InvariantCulture);
+            this.m_TargetFace = float.Parse(strArray[47], CultureInfo.InvariantCulture);
+            this.m_AccepteNpcPosX = float.Parse(strArray[48], CultureInfo.InvariantCulture);
+            this.m_AccepteNpcPosZ = float.Parse(strArray[49], CultureInfo.InvariantCulture);
+            this.m_AccepteNpcPosY = float.Parse(strArray[50], CultureInfo.InvariantCulture);
+            this.m_AccepteFace = float.Parse(strArray[51], CultureInfo.InvariantCulture);
+            this.m_CompleteNpcPosX = float.Parse(strArray[52], CultureInfo.InvariantCulture);
+            this.m_CompleteNpcPosZ = float.Parse(strArray[53], CultureInfo.InvariantCulture);
+            this.m_CompleteNpcPosY = float.Parse(strArray[54], CultureInfo.InvariantCulture);
+            this.m_CompleteFace = float.Parse(strArray[55], CultureInfo.InvariantCulture);
             this.m_IsCanUseShoe = strArray[56].ToUpper().Equals("TRUE") ? true : false;
             this.m_IsNeedTransmit = strArray[57].ToUpper().Equals("TRUE") ? true : false;
             this.m_TargetDataID = int.Parse(strArray[58]);

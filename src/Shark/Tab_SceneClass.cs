@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 namespace Shark
 {
     /// <summary>
@@ -1148,14 +1149,14 @@ namespace Shark
             m_ReliveType_List.Add(int.Parse(strs[16]));
             m_ReliveType_List.Add(int.Parse(strs[17]));
             // Columns 18 to 20 are read as x, z, y, in that order, and the same order is used in
-            // Init. float.Parse uses the current culture, so a decimal point may fail or read
-            // differently under a locale that uses a comma.
-            m_Entry_x = float.Parse(strs[18]);
-            m_Entry_z = float.Parse(strs[19]);
-            m_Entry_y = float.Parse(strs[20]);
-            m_Entry_Rotation = float.Parse(strs[21]);
-            m_Safe_x = float.Parse(strs[22]);
-            m_Safe_z = float.Parse(strs[23]);
+            // Init. Floats are read with the invariant culture, so the decimal mark is a point under
+            // any locale.
+            m_Entry_x = float.Parse(strs[18], CultureInfo.InvariantCulture);
+            m_Entry_z = float.Parse(strs[19], CultureInfo.InvariantCulture);
+            m_Entry_y = float.Parse(strs[20], CultureInfo.InvariantCulture);
+            m_Entry_Rotation = float.Parse(strs[21], CultureInfo.InvariantCulture);
+            m_Safe_x = float.Parse(strs[22], CultureInfo.InvariantCulture);
+            m_Safe_z = float.Parse(strs[23], CultureInfo.InvariantCulture);
             m_DeadPunishRule = int.Parse(strs[24]);
             m_CopySceneID = int.Parse(strs[25]);
             m_PlayersMaxA = int.Parse(strs[26]);
@@ -1185,8 +1186,8 @@ namespace Shark
             m_CanTeamShip = strs[50].ToUpper().Equals("TRUE")?true:false;
             m_RecoverCamera = strs[51].ToUpper().Equals("TRUE")?true:false;
             m_ExitTextID = int.Parse(strs[52]);
-            m_ShadowRotateX = float.Parse(strs[53]);
-            m_ShadowRotateY = float.Parse(strs[54]);
+            m_ShadowRotateX = float.Parse(strs[53], CultureInfo.InvariantCulture);
+            m_ShadowRotateY = float.Parse(strs[54], CultureInfo.InvariantCulture);
             m_LevelRange = strs[55];
             m_CanUseMedicine = strs[56].ToUpper().Equals("TRUE")?true:false;
             m_FlyPathMin = int.Parse(strs[57]);
@@ -1206,7 +1207,7 @@ namespace Shark
             m_ShowGuildChiefDieTip = strs[71].ToUpper().Equals("TRUE")?true:false;
             m_AutoReliveTime = int.Parse(strs[72]);
             m_CostMoneyScene = strs[73].ToUpper().Equals("TRUE")?true:false;
-            m_WaitMoment = float.Parse(strs[74]);
+            m_WaitMoment = float.Parse(strs[74], CultureInfo.InvariantCulture);
             m_FirstLightMap = strs[75];
             m_SecondLightMap = strs[76];
             m_FogColorNoon = int.Parse(strs[77]);
@@ -1266,12 +1267,12 @@ namespace Shark
             m_ReliveType_List.Add(int.Parse(strs[15]));
             m_ReliveType_List.Add(int.Parse(strs[16]));
             m_ReliveType_List.Add(int.Parse(strs[17]));
-            m_Entry_x = float.Parse(strs[18]);
-            m_Entry_z = float.Parse(strs[19]);
-            m_Entry_y = float.Parse(strs[20]);
-            m_Entry_Rotation = float.Parse(strs[21]);
-            m_Safe_x = float.Parse(strs[22]);
-            m_Safe_z = float.Parse(strs[23]);
+            m_Entry_x = float.Parse(strs[18], CultureInfo.InvariantCulture);
+            m_Entry_z = float.Parse(strs[19], CultureInfo.InvariantCulture);
+            m_Entry_y = float.Parse(strs[20], CultureInfo.InvariantCulture);
+            m_Entry_Rotation = float.Parse(strs[21], CultureInfo.InvariantCulture);
+            m_Safe_x = float.Parse(strs[22], CultureInfo.InvariantCulture);
+            m_Safe_z = float.Parse(strs[23], CultureInfo.InvariantCulture);
             m_DeadPunishRule = int.Parse(strs[24]);
             m_CopySceneID = int.Parse(strs[25]);
             m_PlayersMaxA = int.Parse(strs[26]);
@@ -1301,8 +1302,8 @@ namespace Shark
             m_CanTeamShip = strs[50].ToUpper().Equals("TRUE")?true:false;
             m_RecoverCamera = strs[51].ToUpper().Equals("TRUE")?true:false;
             m_ExitTextID = int.Parse(strs[52]);
-            m_ShadowRotateX = float.Parse(strs[53]);
-            m_ShadowRotateY = float.Parse(strs[54]);
+            m_ShadowRotateX = float.Parse(strs[53], CultureInfo.InvariantCulture);
+            m_ShadowRotateY = float.Parse(strs[54], CultureInfo.InvariantCulture);
             m_LevelRange = strs[55];
             m_CanUseMedicine = strs[56].ToUpper().Equals("TRUE")?true:false;
             m_FlyPathMin = int.Parse(strs[57]);
@@ -1322,7 +1323,7 @@ namespace Shark
             m_ShowGuildChiefDieTip = strs[71].ToUpper().Equals("TRUE")?true:false;
             m_AutoReliveTime = int.Parse(strs[72]);
             m_CostMoneyScene = strs[73].ToUpper().Equals("TRUE")?true:false;
-            m_WaitMoment = float.Parse(strs[74]);
+            m_WaitMoment = float.Parse(strs[74], CultureInfo.InvariantCulture);
             m_FirstLightMap = strs[75];
             m_SecondLightMap = strs[76];
             m_FogColorNoon = int.Parse(strs[77]);

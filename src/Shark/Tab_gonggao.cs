@@ -131,6 +131,8 @@ namespace Shark
 		/// </summary>
 		private void Init()
 		{
+			// A row filled through its setters holds no stored row and keeps the values it was given.
+			if ( string.IsNullOrEmpty( this.dataRow ) ) { this.mIsInit = true; return; }
 			string[]fields = this.dataRow.Split( new char[]{'\t'} );
 			this.m_Name	= fields[ 1 ];
 			this.m_RightTitle	= fields[ 2 ];
