@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// The host's part for the login screen (job J6): builds the objects its prefab would hold, a
+/// The host's part for the login screen: builds the objects its prefab would hold, a
 /// root "LoginUI" with an "Agreement" child carrying a UILabel, attaches LoginUI through the
 /// ComponentFactory, and prints the terms it shows.
 /// </summary>

@@ -1,4 +1,4 @@
-// The host's part for the first top-up panel (job J5): builds the objects its prefab would hold,
+// The host's part for the first top-up panel: builds the objects its prefab would hold,
 // registers the blank placeholder prefabs of the pages it opens and of the model art, fills the
 // server's data, attaches NewFirstRechargePanel and walks through its buttons.
 using System;

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// The host's part for the player's settings (job J3): prints a few settings, sets one, and says
+/// The host's part for the player's settings: prints a few settings, sets one, and says
 /// where the prefs file is (GAMES_PREFS, else the user's local application data folder).
 /// </summary>
 public static class SettingsStep

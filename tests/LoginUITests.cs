@@ -2,7 +2,7 @@ using System;
 using Xunit;
 
 /// <summary>
-/// J6: the login screen shows the terms for its edition and channel.
+/// The login screen shows the terms for its edition and channel.
 /// </summary>
 [Collection("Env")]
 public class LoginUITests

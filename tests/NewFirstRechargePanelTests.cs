@@ -4,7 +4,7 @@ using Shark;
 using Xunit;
 
 /// <summary>
-/// J5: the first top-up panel shows a day's gifts and the one button its state calls for; its
+/// The first top-up panel shows a day's gifts and the one button its state calls for; its
 /// buttons pay, open the top-up pages or claim. The panel is built by the example's PanelStep with
 /// the shipped tables: day 1 (row 1600) sells RMB 101 once a day, days 2 and 3 (rows 1601, 1602)
 /// need a recharge total of 600. The player is of class 20 and made the first top-up today.

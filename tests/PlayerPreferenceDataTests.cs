@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// J3: the player's settings outlast a run, per role where the key holds LastGuid. Each test
+/// The player's settings outlast a run, per role where the key holds LastGuid. Each test
 /// keeps its prefs in a fresh temp file (GAMES_PREFS), restored afterwards.
 /// </summary>
 [Collection("Env")]
