@@ -143,8 +143,8 @@ public class PlayerPreferenceData
 
     public static void Init()
     {
-        valueSystemBossEffect = PlayerPrefs.GetInt(keySystemBossEffect, 0) > 0 ? true : false;
-        valueSystemHideMonster = PlayerPrefs.GetInt(keySystemHideMonster, 0) > 0 ? true : false;
+        valueSystemBossEffect = PlayerPrefs.GetInt(keySystemBossEffect, 0) > 0;
+        valueSystemHideMonster = PlayerPrefs.GetInt(keySystemHideMonster, 0) > 0;
     }
 
     private static string keyLastPlayMethodMessageID = "keyLastPlayMethodMessageID";
@@ -527,13 +527,13 @@ public class PlayerPreferenceData
     }
     public static int JoyStickSet
     {
-        get { return PlayerPrefs.GetInt(String.Empty + keyJoyStickSet, 1); }
-        set { PlayerPrefs.SetInt(String.Empty + keyJoyStickSet, value); PlayerPrefs.Save(); }
+        get { return PlayerPrefs.GetInt(keyJoyStickSet, 1); }
+        set { PlayerPrefs.SetInt(keyJoyStickSet, value); PlayerPrefs.Save(); }
     }
     public static int RoleNumSet
     {
-        get { return PlayerPrefs.GetInt(String.Empty + keyRoleNumSet, -1); }
-        set { PlayerPrefs.SetInt(String.Empty + keyRoleNumSet, value); PlayerPrefs.Save(); }
+        get { return PlayerPrefs.GetInt(keyRoleNumSet, -1); }
+        set { PlayerPrefs.SetInt(keyRoleNumSet, value); PlayerPrefs.Save(); }
     }
     public static long ActivityTuiSong
     {
@@ -575,18 +575,18 @@ public class PlayerPreferenceData
 
     public static int EffectNumSet
     {
-        get { return PlayerPrefs.GetInt(String.Empty + keyEffectNumSet, 10); }
-        set { PlayerPrefs.SetInt(String.Empty + keyEffectNumSet, value); PlayerPrefs.Save(); }
+        get { return PlayerPrefs.GetInt(keyEffectNumSet, 10); }
+        set { PlayerPrefs.SetInt(keyEffectNumSet, value); PlayerPrefs.Save(); }
     }
     public static int NameBoardSet
     {
-        get { return PlayerPrefs.GetInt(String.Empty + keyNameBoardSet, 31); }    //1111 1-->31
-        set { PlayerPrefs.SetInt(String.Empty + keyNameBoardSet, value); PlayerPrefs.Save(); }
+        get { return PlayerPrefs.GetInt(keyNameBoardSet, 31); }    //1111 1-->31
+        set { PlayerPrefs.SetInt(keyNameBoardSet, value); PlayerPrefs.Save(); }
     }
     public static int GameFrameQuality
     {
-        get { return PlayerPrefs.GetInt(String.Empty + keyGameFrameQuality, ((int)GameSettingManager.GetDefaultGameQualitySetting())); }
-        set { PlayerPrefs.SetInt(String.Empty + keyGameFrameQuality, value); PlayerPrefs.Save(); }
+        get { return PlayerPrefs.GetInt(keyGameFrameQuality, (int)GameSettingManager.GetDefaultGameQualitySetting()); }
+        set { PlayerPrefs.SetInt(keyGameFrameQuality, value); PlayerPrefs.Save(); }
     }
 
     //记住账号  //记住密码
@@ -670,13 +670,13 @@ public class PlayerPreferenceData
     }
     public static int SystemMusic
     {
-        get { return PlayerPrefs.GetInt(String.Empty + keySystemMusic, 1); }
-        set { PlayerPrefs.SetInt(String.Empty + keySystemMusic, value); PlayerPrefs.Save(); }
+        get { return PlayerPrefs.GetInt(keySystemMusic, 1); }
+        set { PlayerPrefs.SetInt(keySystemMusic, value); PlayerPrefs.Save(); }
     }
     public static int SystemSoundEffect
     {
-        get { return PlayerPrefs.GetInt(String.Empty + keySystemSoundEffect, 1); }
-        set { PlayerPrefs.SetInt(String.Empty + keySystemSoundEffect, value); PlayerPrefs.Save(); }
+        get { return PlayerPrefs.GetInt(keySystemSoundEffect, 1); }
+        set { PlayerPrefs.SetInt(keySystemSoundEffect, value); PlayerPrefs.Save(); }
     }
     public static bool SystemSeniorShielding
     {
@@ -698,7 +698,7 @@ public class PlayerPreferenceData
 
     public static bool IsCameraViewLockTypeNew
     {
-        get { return PlayerPrefs.GetInt(keyIsCameraViewLockTypeNew, (int)0) > 0; }
+        get { return PlayerPrefs.GetInt(keyIsCameraViewLockTypeNew, 0) > 0; }
         set { PlayerPrefs.SetInt(keyIsCameraViewLockTypeNew, value ? 1 : 0); PlayerPrefs.Save(); }
     }
 
@@ -811,7 +811,7 @@ public class PlayerPreferenceData
             }
             else
                 key += keyAutoCombatRange;
-            return PlayerPrefs.GetInt(key, (int)30);
+            return PlayerPrefs.GetInt(key, 30);
         }
         set
         {
@@ -828,8 +828,8 @@ public class PlayerPreferenceData
     }
     public static int EffectMode
     {
-        get { return PlayerPrefs.GetInt(String.Empty + keyEffectMode, 1); }
-        set { PlayerPrefs.SetInt(String.Empty + keyEffectMode, value); PlayerPrefs.Save(); }
+        get { return PlayerPrefs.GetInt(keyEffectMode, 1); }
+        set { PlayerPrefs.SetInt(keyEffectMode, value); PlayerPrefs.Save(); }
     }
     public static int AutoCombatHpUseDrug
     {
@@ -842,7 +842,7 @@ public class PlayerPreferenceData
             }
             else
                 key += keyAutoCombatHpUseDrug;
-            return PlayerPrefs.GetInt(key, (int)75);
+            return PlayerPrefs.GetInt(key, 75);
         }
         set
         {
@@ -868,7 +868,7 @@ public class PlayerPreferenceData
             }
             else
                 key += keyCombatShakeCamera;
-            return PlayerPrefs.GetInt(key, (int)0);
+            return PlayerPrefs.GetInt(key, 0);
         }
         set
         {
@@ -894,7 +894,7 @@ public class PlayerPreferenceData
             }
             else
                 key += keyBigSkillCamAnim;
-            return PlayerPrefs.GetInt(key, (int)0);
+            return PlayerPrefs.GetInt(key, 0);
         }
         set
         {
@@ -920,7 +920,7 @@ public class PlayerPreferenceData
             }
             else
                 key += keyAutoCombatSkillUseDrug;
-            return PlayerPrefs.GetInt(key, (int)31);
+            return PlayerPrefs.GetInt(key, 31);
         }
         set
         {
@@ -951,22 +951,22 @@ public class PlayerPreferenceData
 
     public static int UsedSkillValueSymbolJL
     {
-        get { return PlayerPrefs.GetInt(keyUsedSkillValueSymbolJL, (int)0); }
+        get { return PlayerPrefs.GetInt(keyUsedSkillValueSymbolJL, 0); }
         set { PlayerPrefs.SetInt(keyUsedSkillValueSymbolJL, value); PlayerPrefs.Save(); }
     }
     public static int UsedSkillValueSymbolLX
     {
-        get { return PlayerPrefs.GetInt(keyUsedSkillValueSymbolLX, (int)0); }
+        get { return PlayerPrefs.GetInt(keyUsedSkillValueSymbolLX, 0); }
         set { PlayerPrefs.SetInt(keyUsedSkillValueSymbolLX, value); PlayerPrefs.Save(); }
     }
     public static int UsedSkillValueSymbolQM
     {
-        get { return PlayerPrefs.GetInt(keyUsedSkillValueSymbolQM, (int)0); }
+        get { return PlayerPrefs.GetInt(keyUsedSkillValueSymbolQM, 0); }
         set { PlayerPrefs.SetInt(keyUsedSkillValueSymbolQM, value); PlayerPrefs.Save(); }
     }
     public static int UsedSkillValueSymbolQL
     {
-        get { return PlayerPrefs.GetInt(keyUsedSkillValueSymbolQL, (int)0); }
+        get { return PlayerPrefs.GetInt(keyUsedSkillValueSymbolQL, 0); }
         set { PlayerPrefs.SetInt(keyUsedSkillValueSymbolQL, value); PlayerPrefs.Save(); }
     }
 
@@ -1086,33 +1086,33 @@ public class PlayerPreferenceData
 
     public static int SettingTexture
     {
-        get { return PlayerPrefs.GetInt(String.Empty + keyGraphicSettingTexture, 3); }
-        set { PlayerPrefs.SetInt(String.Empty + keyGraphicSettingTexture, value); PlayerPrefs.Save(); }
+        get { return PlayerPrefs.GetInt(keyGraphicSettingTexture, 3); }
+        set { PlayerPrefs.SetInt(keyGraphicSettingTexture, value); PlayerPrefs.Save(); }
     }
     public static int SettingShadow
     {
-        get { return PlayerPrefs.GetInt(String.Empty + keyGraphicSettingShadow, 0); }
-        set { PlayerPrefs.SetInt(String.Empty + keyGraphicSettingShadow, value); PlayerPrefs.Save(); }
+        get { return PlayerPrefs.GetInt(keyGraphicSettingShadow, 0); }
+        set { PlayerPrefs.SetInt(keyGraphicSettingShadow, value); PlayerPrefs.Save(); }
     }
     public static int SettingShader
     {
-        get { return PlayerPrefs.GetInt(String.Empty + keyGraphicSettingShader, 1); }
-        set { PlayerPrefs.SetInt(String.Empty + keyGraphicSettingShader, value); PlayerPrefs.Save(); }
+        get { return PlayerPrefs.GetInt(keyGraphicSettingShader, 1); }
+        set { PlayerPrefs.SetInt(keyGraphicSettingShader, value); PlayerPrefs.Save(); }
     }
     public static int SettingBloom
     {
-        get { return PlayerPrefs.GetInt(String.Empty + keyGraphicSettingBloom, 0); }
-        set { PlayerPrefs.SetInt(String.Empty + keyGraphicSettingBloom, value); PlayerPrefs.Save(); }
+        get { return PlayerPrefs.GetInt(keyGraphicSettingBloom, 0); }
+        set { PlayerPrefs.SetInt(keyGraphicSettingBloom, value); PlayerPrefs.Save(); }
     }
     public static int SettingBloom2
     {
-        get { return PlayerPrefs.GetInt(String.Empty + keyGraphicSettingBloom2, 0); }
-        set { PlayerPrefs.SetInt(String.Empty + keyGraphicSettingBloom2, value); PlayerPrefs.Save(); }
+        get { return PlayerPrefs.GetInt(keyGraphicSettingBloom2, 0); }
+        set { PlayerPrefs.SetInt(keyGraphicSettingBloom2, value); PlayerPrefs.Save(); }
     }
     public static int SettingScene
     {
-        get { return PlayerPrefs.GetInt(String.Empty + keyGraphicSettingScene, 1); }
-        set { PlayerPrefs.SetInt(String.Empty + keyGraphicSettingScene, value); PlayerPrefs.Save(); }
+        get { return PlayerPrefs.GetInt(keyGraphicSettingScene, 1); }
+        set { PlayerPrefs.SetInt(keyGraphicSettingScene, value); PlayerPrefs.Save(); }
     }
     public static int SettingFps
     {
@@ -1136,8 +1136,8 @@ public class PlayerPreferenceData
     }
     public static bool AutoAcceptTeamInvite
     {
-        get { return PlayerPrefs.GetInt(String.Empty + keyAutoAcceptTeamInvite, 0) > 0; }
-        set { PlayerPrefs.SetInt(String.Empty + keyAutoAcceptTeamInvite, value ? 1 : 0); PlayerPrefs.Save(); }
+        get { return PlayerPrefs.GetInt(keyAutoAcceptTeamInvite, 0) > 0; }
+        set { PlayerPrefs.SetInt(keyAutoAcceptTeamInvite, value ? 1 : 0); PlayerPrefs.Save(); }
     }
     public static bool AutoAcceptTeamApplicant
     {

@@ -82,22 +82,22 @@ namespace Shark
 			this.m_ArrowRotate	= int.Parse( fields[ 7 ] );
 			// Mirror and show flags are true only for "TRUE" in any letter case. "1" or an empty
 			// cell reads as false.
-			this.m_ArrowMirror	= fields[ 8 ].ToUpper().Equals( "TRUE" ) ? true : false;
-			this.m_IsShowDialog	= fields[ 9 ].ToUpper().Equals( "TRUE" ) ? true : false;
-			this.m_DialogMirror	= fields[ 10 ].ToUpper().Equals( "TRUE" ) ? true : false;
+			this.m_ArrowMirror	= fields[ 8 ].ToUpper().Equals( "TRUE" );
+			this.m_IsShowDialog	= fields[ 9 ].ToUpper().Equals( "TRUE" );
+			this.m_DialogMirror	= fields[ 10 ].ToUpper().Equals( "TRUE" );
 			this.m_DialogPosX	= int.Parse( fields[ 11 ] );
 			this.m_DialogPosY	= int.Parse( fields[ 12 ] );
 			this.m_FakeObjectID	= int.Parse( fields[ 13 ] );
-			this.m_FakeMirror	= fields[ 14 ].ToUpper().Equals( "TRUE" ) ? true : false;
+			this.m_FakeMirror	= fields[ 14 ].ToUpper().Equals( "TRUE" );
 			this.m_FakePosX	= int.Parse( fields[ 15 ] );
 			this.m_FakePosY	= int.Parse( fields[ 16 ] );
 			this.m_MissionHelpMsg	= fields[ 17 ];
 			this.m_TextID	= int.Parse( fields[ 18 ] );
 			this.m_SoundID	= int.Parse( fields[ 19 ] );
-			this.m_CanSkip	= fields[ 20 ].ToUpper().Equals( "TRUE" ) ? true : false;
+			this.m_CanSkip	= fields[ 20 ].ToUpper().Equals( "TRUE" );
 			this.m_LiveTime	= int.Parse( fields[ 21 ] );
-			this.m_FinishOnSkip	= fields[ 22 ].ToUpper().Equals( "TRUE" ) ? true : false;
-			this.m_IsInfoGuide	= fields[ 23 ].ToUpper().Equals( "TRUE" ) ? true : false;
+			this.m_FinishOnSkip	= fields[ 22 ].ToUpper().Equals( "TRUE" );
+			this.m_IsInfoGuide	= fields[ 23 ].ToUpper().Equals( "TRUE" );
 			this.m_UIType	= int.Parse( fields[ 24 ] );
 			// ParamList always receives exactly three entries from one Load. The entries may be
 			// empty strings, and nothing here parses them.
@@ -108,14 +108,14 @@ namespace Shark
 			this.m_MaskOffY	= int.Parse( fields[ 29 ] );
 			this.m_MaskOffWidth	= int.Parse( fields[ 30 ] );
 			this.m_MaskOffHeight	= int.Parse( fields[ 31 ] );
-			this.m_FinishGuide	= fields[ 32 ].ToUpper().Equals( "TRUE" ) ? true : false;
-			this.m_NeedRetry	= fields[ 33 ].ToUpper().Equals( "TRUE" ) ? true : false;
-			this.m_ShowMask	= fields[ 34 ].ToUpper().Equals( "TRUE" ) ? true : false;
-			this.m_MaskPlayTween	= fields[ 35 ].ToUpper().Equals( "TRUE" ) ? true : false;
+			this.m_FinishGuide	= fields[ 32 ].ToUpper().Equals( "TRUE" );
+			this.m_NeedRetry	= fields[ 33 ].ToUpper().Equals( "TRUE" );
+			this.m_ShowMask	= fields[ 34 ].ToUpper().Equals( "TRUE" );
+			this.m_MaskPlayTween	= fields[ 35 ].ToUpper().Equals( "TRUE" );
 			this.m_MaskMaxScale	= int.Parse( fields[ 36 ] );
 			// MaskChangeTime is a float and is read with the invariant culture, like BgAlpha.
 			this.m_MaskChangeTime	= float.Parse( fields[ 37 ], CultureInfo.InvariantCulture );
-			this.m_ShowClickMask	= fields[ 38 ].ToUpper().Equals( "TRUE" ) ? true : false;
+			this.m_ShowClickMask	= fields[ 38 ].ToUpper().Equals( "TRUE" );
 			this.mIsInit = true;
 		}
 		public int GetId()
@@ -579,22 +579,22 @@ namespace Shark
 			this.m_ArrowPosX	= int.Parse( fields[ 5 ] );
 			this.m_ArrowPosY	= int.Parse( fields[ 6 ] );
 			this.m_ArrowRotate	= int.Parse( fields[ 7 ] );
-			this.m_ArrowMirror	= fields[ 8 ].ToUpper().Equals( "TRUE" ) ? true : false;
-			this.m_IsShowDialog	= fields[ 9 ].ToUpper().Equals( "TRUE" ) ? true : false;
-			this.m_DialogMirror	= fields[ 10 ].ToUpper().Equals( "TRUE" ) ? true : false;
+			this.m_ArrowMirror	= fields[ 8 ].ToUpper().Equals( "TRUE" );
+			this.m_IsShowDialog	= fields[ 9 ].ToUpper().Equals( "TRUE" );
+			this.m_DialogMirror	= fields[ 10 ].ToUpper().Equals( "TRUE" );
 			this.m_DialogPosX	= int.Parse( fields[ 11 ] );
 			this.m_DialogPosY	= int.Parse( fields[ 12 ] );
 			this.m_FakeObjectID	= int.Parse( fields[ 13 ] );
-			this.m_FakeMirror	= fields[ 14 ].ToUpper().Equals( "TRUE" ) ? true : false;
+			this.m_FakeMirror	= fields[ 14 ].ToUpper().Equals( "TRUE" );
 			this.m_FakePosX	= int.Parse( fields[ 15 ] );
 			this.m_FakePosY	= int.Parse( fields[ 16 ] );
 			this.m_MissionHelpMsg	= fields[ 17 ];
 			this.m_TextID	= int.Parse( fields[ 18 ] );
 			this.m_SoundID	= int.Parse( fields[ 19 ] );
-			this.m_CanSkip	= fields[ 20 ].ToUpper().Equals( "TRUE" ) ? true : false;
+			this.m_CanSkip	= fields[ 20 ].ToUpper().Equals( "TRUE" );
 			this.m_LiveTime	= int.Parse( fields[ 21 ] );
-			this.m_FinishOnSkip	= fields[ 22 ].ToUpper().Equals( "TRUE" ) ? true : false;
-			this.m_IsInfoGuide	= fields[ 23 ].ToUpper().Equals( "TRUE" ) ? true : false;
+			this.m_FinishOnSkip	= fields[ 22 ].ToUpper().Equals( "TRUE" );
+			this.m_IsInfoGuide	= fields[ 23 ].ToUpper().Equals( "TRUE" );
 			this.m_UIType	= int.Parse( fields[ 24 ] );
 			this.m_ParamList.Add( fields[ 25 ] );
 			this.m_ParamList.Add( fields[ 26 ] );
@@ -603,13 +603,13 @@ namespace Shark
 			this.m_MaskOffY	= int.Parse( fields[ 29 ] );
 			this.m_MaskOffWidth	= int.Parse( fields[ 30 ] );
 			this.m_MaskOffHeight	= int.Parse( fields[ 31 ] );
-			this.m_FinishGuide	= fields[ 32 ].ToUpper().Equals( "TRUE" ) ? true : false;
-			this.m_NeedRetry	= fields[ 33 ].ToUpper().Equals( "TRUE" ) ? true : false;
-			this.m_ShowMask	= fields[ 34 ].ToUpper().Equals( "TRUE" ) ? true : false;
-			this.m_MaskPlayTween	= fields[ 35 ].ToUpper().Equals( "TRUE" ) ? true : false;
+			this.m_FinishGuide	= fields[ 32 ].ToUpper().Equals( "TRUE" );
+			this.m_NeedRetry	= fields[ 33 ].ToUpper().Equals( "TRUE" );
+			this.m_ShowMask	= fields[ 34 ].ToUpper().Equals( "TRUE" );
+			this.m_MaskPlayTween	= fields[ 35 ].ToUpper().Equals( "TRUE" );
 			this.m_MaskMaxScale	= int.Parse( fields[ 36 ] );
 			this.m_MaskChangeTime	= float.Parse( fields[ 37 ], CultureInfo.InvariantCulture );
-			this.m_ShowClickMask	= fields[ 38 ].ToUpper().Equals( "TRUE" ) ? true : false;
+			this.m_ShowClickMask	= fields[ 38 ].ToUpper().Equals( "TRUE" );
 			this.mIsInit = true;
 			// The raw row is dropped once parsed. After this, Init cannot be rerun to recover any
 			// column.

@@ -303,7 +303,7 @@ namespace Shark
 			m_UnlockParamSec = int.Parse(items[8]);
 			m_HuanJingEquip = items[9];
 			// True only when the text equals TRUE ignoring case; anything else gives false.
-			m_HuanJingJiBan = items[10].ToUpper().Equals("TRUE") ? true : false;
+			m_HuanJingJiBan = items[10].ToUpper().Equals("TRUE");
 			// Always two icon entries from columns 11 and 12, even when a column is empty.
 			m_IconButtonList.Add(items[11]);
 			m_IconButtonList.Add(items[12]);
@@ -332,7 +332,7 @@ namespace Shark
 			m_UnlockParam = int.Parse(items[7]);
 			m_UnlockParamSec = int.Parse(items[8]);
 			m_HuanJingEquip = items[9];
-			m_HuanJingJiBan = items[10].ToUpper().Equals("TRUE") ? true : false;
+			m_HuanJingJiBan = items[10].ToUpper().Equals("TRUE");
 			m_IconButtonList.Add(items[11]);
 			m_IconButtonList.Add(items[12]);
 			m_Icon = items[13];

@@ -193,7 +193,7 @@ namespace Shark {
             this.m_MonsterID = int.Parse(strArray[5]);
             this.m_ItemID = int.Parse(strArray[6]);
             // The value is true only for "TRUE" in any case; any other text gives false.
-            this.m_IsTeamCollect = strArray[7].ToUpper().Equals("TRUE") ? true : false;
+            this.m_IsTeamCollect = strArray[7].ToUpper().Equals("TRUE");
             this.m_SkillId = int.Parse(strArray[8]);
             this.mIsInit = true;
         }
@@ -218,7 +218,7 @@ namespace Shark {
             this.m_RandomPosID = int.Parse(strArray[4]);
             this.m_MonsterID = int.Parse(strArray[5]);
             this.m_ItemID = int.Parse(strArray[6]);
-            this.m_IsTeamCollect = strArray[7].ToUpper().Equals("TRUE") ? true : false;
+            this.m_IsTeamCollect = strArray[7].ToUpper().Equals("TRUE");
             this.m_SkillId = int.Parse(strArray[8]);
             this.mIsInit = true;
             this.dataRow = string.Empty;

@@ -117,7 +117,7 @@ namespace Shark
 			this.m_SignatureDate	= fields[ 5 ];
 			// The flag is true only for "true" in any letter case. Any other text, including an
 			// empty cell, gives false.
-			this.m_SignatureVisible	= fields[ 6 ].ToUpper().Equals( "TRUE" ) ? true : false;
+			this.m_SignatureVisible	= fields[ 6 ].ToUpper().Equals( "TRUE" );
 			this.mIsInit = true;
 		}
 		public int GetId()
@@ -139,7 +139,7 @@ namespace Shark
 			this.m_Content	= fields[ 3 ];
 			this.m_SignatureName	= fields[ 4 ];
 			this.m_SignatureDate	= fields[ 5 ];
-			this.m_SignatureVisible	= fields[ 6 ].ToUpper().Equals( "TRUE" ) ? true : false;
+			this.m_SignatureVisible	= fields[ 6 ].ToUpper().Equals( "TRUE" );
 			this.mIsInit = true;
 			// The stored row is cleared after parsing, and the mIsInit check keeps Init from
 			// running again.
