@@ -110,9 +110,9 @@ public class NewFirstRechargePanel : ComponentBase
     string spriteName = "";
     // Row IDs from 1600 to 1899 map to one of three side posters. Any other ID leaves the sprite
     // name empty.
-    int num1 = vTab.ID / 100;
+    int nTabGroup = vTab.ID / 100;
 
-    switch (num1)
+    switch (nTabGroup)
     {
       case 16:
         spriteName = "NewFirstWorld1";
@@ -135,8 +135,7 @@ public class NewFirstRechargePanel : ComponentBase
     if (vTab.ShowType == -1)
     {
       m_Model.gameObject.SetActive(true);
-      Shark.Tab_CharModel _TabModelData = null;
-      _TabModelData = Shark.Tab_CharModel.Instance.GetDataById(vTab.showModel);
+      Shark.Tab_CharModel _TabModelData = Shark.Tab_CharModel.Instance.GetDataById(vTab.showModel);
       if (_TabModelData != null)
       {
         m_Model.ShowUIModel(_TabModelData.ResPath, _TabModelData.Id, -1, true);
@@ -145,8 +144,7 @@ public class NewFirstRechargePanel : ComponentBase
     else if (vTab.ShowType == 1)
     {
       m_CardShowObj.gameObject.SetActive(true);
-      Shark.Tab_ChapterCardBase _TabData = null;
-      _TabData = Shark.Tab_ChapterCardBase.Instance.GetDataById(vTab.showModel);
+      Shark.Tab_ChapterCardBase _TabData = Shark.Tab_ChapterCardBase.Instance.GetDataById(vTab.showModel);
       if (_TabData != null)
       {
         UIManager.SetCardIcon(m_CardShowSp, _TabData.CardIconName);
@@ -159,7 +157,7 @@ public class NewFirstRechargePanel : ComponentBase
       Shark.Tab_CharModel _TabModelData = null;
       // For ShowType 2 the model row depends on the player's class: showModel plus MenPai / 10, so
       // showModel 500 with MenPai 30 reads model 503.
-      _TabModelData = Shark.Tab_CharModel.Instance.GetDataById(vTab.showModel + (int)nMenPai);
+      _TabModelData = Shark.Tab_CharModel.Instance.GetDataById(vTab.showModel + nMenPai);
       if (_TabModelData != null)
       {
         m_Model.ShowUIModel(_TabModelData.ResPath, _TabModelData.Id, -1, true);
@@ -242,12 +240,12 @@ public class NewFirstRechargePanel : ComponentBase
     m_HasGotObj.gameObject.SetActive(false);
     m_GetRedPoint.gameObject.SetActive(false);
 
-    Shark.Tab_RMB vRMBDate = null;
-    if (IsBuyRMB(vTab, out vRMBDate))
+    Shark.Tab_RMB vRMBData = null;
+    if (IsBuyRMB(vTab, out vRMBData))
     {
       // If a purchase is still possible today, only the pay button shows. The claim branches are
       // reached only after the day's paid purchase has been used up.
-      if (CanBuyItemByRefresh(vRMBDate.ID))
+      if (CanBuyItemByRefresh(vRMBData.ID))
       {
         m_PayBtn.gameObject.SetActive(true);
       }
@@ -270,9 +268,7 @@ public class NewFirstRechargePanel : ComponentBase
     }
     else
     {
-      bool isTotalMoneyEnough = false;
-      isTotalMoneyEnough
-        = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(Shark.EMissionDataId.EMD_TotalRMBRechargeMoney)
+      bool isTotalMoneyEnough = GameManager.gameManager.MissionManager.Missions.GetMissionDataById(Shark.EMissionDataId.EMD_TotalRMBRechargeMoney)
           >= vTab.Param;
       bool isRewardAvailable = isTotalMoneyEnough
                                && (GameManager.gameManager.MissionManager.Missions.GetMissionDataById(
@@ -308,13 +304,13 @@ public class NewFirstRechargePanel : ComponentBase
       return;
     }
 
-    Shark.Tab_RMB vRMBDate = null;
+    Shark.Tab_RMB vRMBData = null;
 
-    if (IsBuyRMB(vTab, out vRMBDate))
+    if (IsBuyRMB(vTab, out vRMBData))
     {
       m_PriceLabel.text = StrDictionary.GetClientDictionaryString(
         60000517,
-        (vRMBDate.Price / 100d * GameManager.Instance.RebateRate).ToString("f2"));
+        (vRMBData.Price / 100d * GameManager.Instance.RebateRate).ToString("f2"));
     }
     else
     {
@@ -331,7 +327,7 @@ public class NewFirstRechargePanel : ComponentBase
     }
 
     bool isAvailable = true;
-    int nCurSate = -1;
+    int nCurState = -1;
     int nRefreshState = -1;
     Shark.ERefreshType refreshState = (Shark.ERefreshType)vRMB.RefreshType;
     switch (refreshState)
@@ -343,17 +339,15 @@ public class NewFirstRechargePanel : ComponentBase
         }
         else
         {
-          int nValue = vRMB.LimitValue;
-          nCurSate
+          nCurState
             = GameManager.gameManager.MissionManager.Missions.GetMissionDataById((Shark.EMissionDataId)vRMB.MDId);
           // The mission value packs a time stamp in the high digits and the purchase count in the
           // last two. For example, 4567803 has a count of 3. A count of 100 or more would spill
           // into the stamp.
-          nRefreshState = Shark.TimeCheckHelp.CheckRefreshTime(nCurSate / 100, Shark.ERefreshType.Daily);
-          if (nCurSate / 100 == nRefreshState)
+          nRefreshState = Shark.TimeCheckHelp.CheckRefreshTime(nCurState / 100, Shark.ERefreshType.Daily);
+          if (nCurState / 100 == nRefreshState)
           {
-            int nBuyCount = nCurSate % 100;
-            if (nCurSate % 100 >= vRMB.LimitValue)
+            if (nCurState % 100 >= vRMB.LimitValue)
             {
               isAvailable = false;
             }
@@ -369,14 +363,12 @@ public class NewFirstRechargePanel : ComponentBase
         }
         else
         {
-          int nValue = vRMB.LimitValue;
-          nCurSate
+          nCurState
             = GameManager.gameManager.MissionManager.Missions.GetMissionDataById((Shark.EMissionDataId)vRMB.MDId);
-          nRefreshState = Shark.TimeCheckHelp.CheckRefreshTime(nCurSate / 100, Shark.ERefreshType.Weekly);
-          if (nCurSate / 100 == nRefreshState)
+          nRefreshState = Shark.TimeCheckHelp.CheckRefreshTime(nCurState / 100, Shark.ERefreshType.Weekly);
+          if (nCurState / 100 == nRefreshState)
           {
-            int nBuyCount = nCurSate % 100;
-            if (nCurSate % 100 >= vRMB.LimitValue)
+            if (nCurState % 100 >= vRMB.LimitValue)
             {
               isAvailable = false;
             }
@@ -392,14 +384,12 @@ public class NewFirstRechargePanel : ComponentBase
         }
         else
         {
-          int nValue = vRMB.LimitValue;
-          nCurSate
+          nCurState
             = GameManager.gameManager.MissionManager.Missions.GetMissionDataById((Shark.EMissionDataId)vRMB.MDId);
-          nRefreshState = Shark.TimeCheckHelp.CheckRefreshTime(nCurSate / 100, Shark.ERefreshType.Month);
-          if (nCurSate / 100 == nRefreshState)
+          nRefreshState = Shark.TimeCheckHelp.CheckRefreshTime(nCurState / 100, Shark.ERefreshType.Month);
+          if (nCurState / 100 == nRefreshState)
           {
-            int nBuyCount = nCurSate % 100;
-            if (nCurSate % 100 >= vRMB.LimitValue)
+            if (nCurState % 100 >= vRMB.LimitValue)
             {
               isAvailable = false;
             }
@@ -416,12 +406,11 @@ public class NewFirstRechargePanel : ComponentBase
         }
         else
         {
-          int nValue = vRMB.LimitValue;
-          nCurSate
+          nCurState
             = GameManager.gameManager.MissionManager.Missions.GetMissionDataById((Shark.EMissionDataId)vRMB.MDId);
           // Once or unlimited refresh types store a plain counter with no time stamp, so the whole
           // value is compared to the limit.
-          if (nCurSate >= vRMB.LimitValue)
+          if (nCurState >= vRMB.LimitValue)
           {
             isAvailable = false;
           }
@@ -442,9 +431,9 @@ public class NewFirstRechargePanel : ComponentBase
     return isAvailable;
   }
 
-  private bool IsBuyRMB(Shark.Tab_OperationActivityGift vOperTab, out Shark.Tab_RMB vdate)
+  private bool IsBuyRMB(Shark.Tab_OperationActivityGift vOperTab, out Shark.Tab_RMB vData)
   {
-    vdate = null;
+    vData = null;
 
     if (vOperTab == null)
     {
@@ -458,7 +447,7 @@ public class NewFirstRechargePanel : ComponentBase
         Shark.Tab_RMB vTab = Shark.Tab_RMB.Instance.GetDataById(vOperTab.RMBID);
         if (vTab != null)
         {
-          vdate = vTab;
+          vData = vTab;
           return true;
         }
       }
@@ -562,11 +551,11 @@ public class NewFirstRechargePanel : ComponentBase
 
       nId = TabGift.ID % 100 + 1;
 
-      Shark.Tab_RMB vRMBDate = null;
+      Shark.Tab_RMB vRMBData = null;
 
-      if (IsBuyRMB(TabGift, out vRMBDate))
+      if (IsBuyRMB(TabGift, out vRMBData))
       {
-        if (CanBuyItemByRefresh(vRMBDate.ID))
+        if (CanBuyItemByRefresh(vRMBData.ID))
         {
           isRed = false;
         }
@@ -599,29 +588,29 @@ public class NewFirstRechargePanel : ComponentBase
 
   private void BuyBtnOnclick()
   {
-    Shark.Tab_RMB vRMBDate = null;
+    Shark.Tab_RMB vRMBData = null;
 
-    if (IsBuyRMB(vTab, out vRMBDate))
+    if (IsBuyRMB(vTab, out vRMBData))
     {
       PlayerData _myPlayerData = GameManager.gameManager.PlayerDataPool;
       LoginData _myLoginInfo = GameManager.gameManager.LoginInfo;
 
-      if (vRMBDate != null)
+      if (vRMBData != null)
       {
-        var type = vRMBDate.ShopId > 0 ? 1 : vRMBDate.Price / 10;
+        var type = vRMBData.ShopId > 0 ? 1 : vRMBData.Price / 10;
 
-        Utils.Pay(vRMBDate.Name,
-          vRMBDate.ID,
+        Utils.Pay(vRMBData.Name,
+          vRMBData.ID,
           1,
-          vRMBDate.Price,
-          vRMBDate.Name,
+          vRMBData.Price,
+          vRMBData.Name,
           _myPlayerData.Money.GetMoney_YuanBao(),
           Singleton<ObjManager>.Instance.MainPlayer.GUID.ToString(),
           _myPlayerData.MainPlayerBaseAttr.Level,
           _myPlayerData.MainPlayerBaseAttr.RoleName,
           _myLoginInfo.AccData.m_nServerId.ToString(),
           _myLoginInfo.AccData.m_strServerName,
-          _myPlayerData.VipLvl.ToString(), vRMBDate.PlatformProductId, vRMBDate.ShopId,
+          _myPlayerData.VipLvl.ToString(), vRMBData.PlatformProductId, vRMBData.ShopId,
           type.ToString(), false);
       }
     }
