@@ -120,7 +120,7 @@ public class GameObjPool
                                     ComponentFactory.Inst.AddComponent(go, _initCpn);
                                     // Caching is keyed by CompName, which is unique to each
                                     // component, so every component built here is tracked.
-                                    ChacheCompnent(_initCpn);     // 加入组件池
+                                    CacheComponent(_initCpn);     // 加入组件池
                                     // Puts the new component straight into its recycled state,
                                     // matching a copy that sits in the queue.
                                     _initCpn.OnRecle();               // 第一次
@@ -193,7 +193,7 @@ public class GameObjPool
 
 
 
-    private void ChacheCompnent(ComponentBase inst)
+    private void CacheComponent(ComponentBase inst)
     {
         // A component already cached is passed over, so ContainsKey guards Add from throwing.
         if (null != mCacheComList && !mCacheComList.ContainsKey(inst.CompName))
@@ -207,7 +207,7 @@ public class GameObjPool
     {
         // 复用对象池不删除， 只清空
         var inst = (T)ComponentFactory.Inst.CheckAndCreateComponent(go, typeof(T), true, null);
-        ChacheCompnent(inst);
+        CacheComponent(inst);
         return inst;
     }
 
@@ -319,7 +319,7 @@ public class GameObjPool
    /// <param name="prefab"></param>
    GameObject AddChild(string childName, Transform parent, bool active = true, GameObject prefab = null)
    {
-       bool bFlatNew = false;
+       bool bCreatedNew = false;
        var go = Get(childName);
        // The caller's prefab is a fallback only when the pool has neither a queued copy nor a
        // template for childName.
@@ -332,7 +332,7 @@ public class GameObjPool
            // 不指定父节点，需要指定
            UIChecker.SetParent(go.transform, parent, active);
            UIChecker.SetActive(go, active);
-           bFlatNew = true;
+           bCreatedNew = true;
            ProfilerUtil.EndSample();
        }
 
@@ -342,7 +342,7 @@ public class GameObjPool
        }
 
        // New copies were parented above, so only pooled ones need parenting here.
-       if (!bFlatNew)
+       if (!bCreatedNew)
        {
            UIChecker.SetParent(go.transform, parent, active);
        }
