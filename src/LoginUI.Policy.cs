@@ -14,7 +14,7 @@ public partial class LoginUI : ComponentBase
 	public override void Awake()
 	{
 		var agreementTr = transform.Find(AgreementChildName);
-		if (null == (object)agreementTr)
+		if (null == agreementTr)
 		{
 			LogModule.ErrorLog("LoginUI: no child named " + AgreementChildName);
 			return;
@@ -22,7 +22,7 @@ public partial class LoginUI : ComponentBase
 		m_Agreementlabel = agreementTr.gameObject;
 		InitPrivacyAndPolicy();
 		var label = m_Agreementlabel.GetComponent<UILabel>();
-		if (null == (object)label)
+		if (null == label)
 		{
 			LogModule.ErrorLog("LoginUI: " + AgreementChildName + " has no UILabel");
 			return;
