@@ -14,7 +14,7 @@ public class PlayerPreferenceData
     private static string keyLastServerID = "LastServerID";
     private static string keyLastGuid = "LastGuid";
     private static string keyCurGuid = "CurGuid";
-    private static string keyLaseLevel = "LastLevel";
+    private static string keyLastLevel = "LastLevel";
     private static string keyRoleName = "RoleName";
     private static string keySystemMusic = "SystemMusic";
     private static string keySystemSoundEffect = "SystemSoundEffect";
@@ -944,9 +944,9 @@ public class PlayerPreferenceData
     {
         get
         {
-            return PlayerPrefs.GetInt(keyLaseLevel, -1);
+            return PlayerPrefs.GetInt(keyLastLevel, -1);
         }
-        set { PlayerPrefs.SetInt(keyLaseLevel, value); PlayerPrefs.Save(); }
+        set { PlayerPrefs.SetInt(keyLastLevel, value); PlayerPrefs.Save(); }
     }
 
     public static int UsedSkillValueSymbolJL
